@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class collision2 : MonoBehaviour {
+	public static bool wel;
+}
