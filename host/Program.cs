@@ -5,7 +5,8 @@ using UnityEngine;
 
 /// <summary>
 /// Does the engine's part: builds the levels from the scripts, runs their frames and takes typed
-/// commands, one a line; after each it runs a frame and prints what the screen shows.
+/// commands, one a line. It prints what the screen shows after the level's first frame and after
+/// each command, which runs a frame.
 /// </summary>
 public static class Program
 {
@@ -13,6 +14,8 @@ public static class Program
 	{
 		Engine.build = Build;
 		Build(args.Length > 0 ? args[0] : "new_menu");
+		Engine.Frame();
+		GUI.shown.ForEach(Console.WriteLine);
 		string line;
 		while ((line = Console.ReadLine()) != null)
 		{
@@ -79,7 +82,7 @@ public static class Program
 			Add("newmenu", typeof(newmenu));
 		if (level != "gameplay")
 			return;
-		foreach (var type in new[] { typeof(pause2), typeof(speeed), typeof(speed_text), typeof(overpop2), typeof(timerscript), typeof(omlights), typeof(remover2), typeof(stop2), typeof(option), typeof(station2), typeof(stationpopup), typeof(popups2), typeof(playclip) })
+		foreach (var type in new[] { typeof(pause2), typeof(speeed), typeof(speed_text), typeof(timerscript), typeof(omlights), typeof(remover2), typeof(stop2), typeof(option), typeof(station2), typeof(stationpopup), typeof(popups2), typeof(overpop2), typeof(playclip) })
 			Add(type.Name, type);
 		GameObject.Find("omlights").GetComponent<omlights>().lites = Add("lights");
 		GameObject.Find("playclip").AddComponent(typeof(AudioSource));
