@@ -23,7 +23,7 @@ public class screencount : MonoBehaviour
 	void Update ()
 	{
 	}
-	void OnTriigerEnter (Collider a )
+	void OnTriggerEnter (Collider a )
 	{
 		if(a.transform.tag == "Finish")
 		{
