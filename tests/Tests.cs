@@ -46,7 +46,8 @@ public class Tests
 		Assert.Contains("button resume at 380,380 253x95", r[3]);
 		Assert.DoesNotContain("button stop", r[4]);
 		Assert.DoesNotContain("people at", r[4]);
-		Assert.Contains("True", r[5] + r[6]);
+		Assert.Contains("True", r[5]);
+		Assert.Contains("True", r[6]);
 		Assert.DoesNotContain("True", r[7] + r[8]);
 	}
 
@@ -57,7 +58,8 @@ public class Tests
 		Assert.DoesNotContain("texture front", r[3]);
 		Assert.Contains("button stop", r[3]);
 		Assert.Contains("people at (1", r[3]);
-		Assert.Contains("True", r[4] + r[5]);
+		Assert.Contains("True", r[4]);
+		Assert.Contains("True", r[5]);
 		Assert.DoesNotContain("True", r[6] + r[7]);
 	}
 
