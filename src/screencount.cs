@@ -23,9 +23,9 @@ public class screencount : MonoBehaviour
 	void Update ()
 	{
 	}
-	void OnTriggerEnter (Collider a )
+	void OnTriggerEnter (Collider other )
 	{
-		if(a.transform.tag == "Finish")
+		if(other.transform.tag == "Finish")
 		{
 			incb = true;
 		}

@@ -23,10 +23,10 @@ public class stop2 : MonoBehaviour {
 	/// Only a Player entering fails the mission. It also drops the station warning so it does not
 	/// show over the panel.
 	/// </summary>
-	void OnTriggerEnter (Collider diba1)
+	void OnTriggerEnter (Collider other)
 	{
 		
-		if(diba1.transform.tag == "Player")
+		if(other.transform.tag == "Player")
 		{
 			station2.ctwo = false;
 			falo = true;
